@@ -17,7 +17,7 @@ namespace Example_DataType
 
             // This relative path assumes the working directory is two levels below the source
             // folder, as when run from bin\Debug.
-            string path =@"..\..\Program.cs"; 
+            string path =@"../../Program.cs"; 
             string word = ";";
             int wordCount = CountWord(path, word);
             Console.WriteLine("■{0}のセミコロン数 = {1}", path, wordCount.ToString("n0"));
