@@ -11,9 +11,8 @@ namespace Example_Startup
             string inputText = Console.ReadLine();
             // Throws on text that is not a whole number or is outside the int range.
             int inputData = int.Parse(inputText);
-            // Unchecked by default, so inputs above 46340 in magnitude wrap around instead of
-            // failing.
-            int outputData = inputData * inputData;
+            // Squared as long, so inputs above 46340 in magnitude don't wrap around.
+            long outputData = (long)inputData * inputData;
             string outputText = outputData.ToString();
             Console.WriteLine("Output Data = " + outputText);
         }
@@ -66,8 +65,8 @@ namespace Example_Startup
             // The prompt is printed here and at the end of each pass so every read follows one.
             Console.Write("Input Data = ");
             string inputText;
-            // An empty line ends the loop before it reaches parsing.
-            while((inputText = Console.ReadLine()) != "")
+            // An empty line, or the end of input (null), ends the loop before it reaches parsing.
+            while(!string.IsNullOrEmpty(inputText = Console.ReadLine()))
             {
                 string outputText = Square(inputText);
                 Console.WriteLine("Output Data = " + outputText);

@@ -19,9 +19,8 @@ namespace Startup
             Console.Write("Input Data = ");
             string inputText = Console.ReadLine();
             int inputNumber = int.Parse(inputText);
-            // int multiplication is unchecked by default, so inputs above 46340 in magnitude wrap
-            // to a wrong value instead of throwing.
-            int outputNumber = inputNumber * inputNumber;
+            // Squared as long, so inputs above 46340 in magnitude don't wrap to a wrong value.
+            long outputNumber = (long)inputNumber * inputNumber;
             string outputText = outputNumber.ToString();
             Console.WriteLine("Output Data = " + outputText);
         }

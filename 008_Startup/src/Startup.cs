@@ -9,8 +9,8 @@ namespace Startup
             Console.Write("Input Data = ");
             string inputText = Console.ReadLine();
             int inputNumber = int.Parse(inputText);
-            // Squares beyond int range wrap silently, e.g. 50000 gives a negative result.
-            int outputNumber = inputNumber * inputNumber;
+            // Squared as long, so squares beyond int range, e.g. of 50000, don't wrap.
+            long outputNumber = (long)inputNumber * inputNumber;
             string outputText = outputNumber.ToString();
             Console.WriteLine("Output Data = " + outputText);
         }
