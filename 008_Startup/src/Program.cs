@@ -8,8 +8,8 @@ namespace Startup
         {
             // Startup here names the class in Startup.cs, not this namespace; its methods run, not
             // the copies below.
-            Startup xx = new Startup();
-            xx.SquareDouble();
+            Startup startup = new Startup();
+            startup.SquareDouble();
             // Waits for Enter so the console window stays open after the output.
             Console.ReadLine();
         }
