@@ -226,10 +226,10 @@ namespace Example_MusicAlbum
                 if (checkMusicDelegate != null)
                 {
                     // falseが返ってこないならチェックを終了します
-                    bool isContinue = checkMusicDelegate(musicIndex, music);
+                    bool isEnd = checkMusicDelegate(musicIndex, music);
                     // The delegate's result means "stop", not "continue". Returning true ends the
                     // loop here, so later tracks are never passed to the delegate.
-                    if (isContinue != false)
+                    if (isEnd != false)
                         break;
                 }
             }

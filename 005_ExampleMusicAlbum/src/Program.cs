@@ -55,9 +55,9 @@ namespace Example_MusicAlbum
             Console.WriteLine(report);
 
             // A case-sensitive, culture-sensitive IndexOf. True means stop the walk in CheckAlbum.
-            bool isLoop = music.Title.IndexOf("Time") >= 0;
+            bool isEnd = music.Title.IndexOf("Time") >= 0;
 
-            return isLoop;
+            return isEnd;
         }
     }
 }
