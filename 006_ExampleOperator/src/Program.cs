@@ -109,13 +109,13 @@ namespace Example_Operator
                 // if 条件
                 //--------------------
                 // if 文の条件- もし (DateTimeは型(構造体で)年月日時分秒 をメンバーに持つ)
-                bool is_flag = 
+                bool is_match = 
                     paramDate.DayOfWeek == dayOfWeek        // 曜日が一致
                     && paramDate.Month == month             // かつ 月が一致
                     && paramDate.Day == day;                // かつ 日が一致
                     // 型はブール値(TRUE か FALSE) もし型がBOOLなら!で反転NOTが使える        
 
-                if (is_flag == true)
+                if (is_match == true)
                 {
                     //  処理(複雑な処理は関数にすれば早くわかりやすい)
                     count++;
